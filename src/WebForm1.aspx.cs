@@ -1122,7 +1122,8 @@ namespace TurkeyHunts
 
 			//update the UI with the change
 			ddlStates.DataBind();
-			ddlStates.SelectedIndex = ddlStates.Items.IndexOf(ddlStates.Items.FindByText(txtHuntDate.Text));
+			ddlHunts.DataBind();
+			ddlStates.SelectedIndex = ddlStates.Items.IndexOf(ddlStates.Items.FindByText(txtState.Text));
 			LockTextBoxes();
 			ResetButtonsAfterEdit();
 			ddlStates_SelectedIndexChanged(sender, e);

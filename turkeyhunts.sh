@@ -10,7 +10,7 @@ case "$mode" in start|test) ;; *) echo "usage: bash turkeyhunts.sh start|test" >
 cd "$(dirname "$0")"
 top=$PWD
 
-packages="mono-devel mono-fastcgi-server4 nginx unixodbc odbc-postgresql postgresql"
+packages="curl mono-devel mono-fastcgi-server4 nginx unixodbc odbc-postgresql postgresql"
 missing=$(for p in $packages; do dpkg -s "$p" >/dev/null 2>&1 || echo "$p"; done)
 if [ -n "$missing" ]; then
 	apt-get update

@@ -37,7 +37,7 @@ as_postgres() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$
 fcgipid=
 stop() {
 	set +e
-	nginx -p "$run/" -c "$top/conf/nginx.conf" -e logs/error.log -s stop
+	nginx -p "$run/" -c "$top/conf/nginx.conf" -e logs/error.log -s stop 2>/dev/null
 	[ -n "$fcgipid" ] && kill "$fcgipid" && wait "$fcgipid"
 	as_postgres "$pgbin/pg_ctl" -D "$pgdata" -m fast stop >/dev/null
 	rm -rf "$pgdata"

@@ -82,7 +82,7 @@ namespace System.Data.OleDb
 			set
 			{
 				connection = value;
-				Odbc.Connection = value == null ? null : value.Odbc;
+				Odbc.Connection = value.Odbc;
 			}
 		}
 

@@ -1017,8 +1017,10 @@ namespace TurkeyHunts
 		{
 			string strSQL;
 			strSQL = "DELETE from Hunts WHERE HuntDate = ?";
-			ExecuteDBCommand(strSQL, new OleDbParameter[] { new OleDbParameter("HuntDate", ddlHunts.SelectedItem.Text) });
-			ddlStates.Items.RemoveAt(ddlStates.SelectedIndex);
+			if (!ExecuteDBCommand(strSQL, new OleDbParameter[] { new OleDbParameter("HuntDate", ddlHunts.SelectedItem.Text) }))
+				return;
+			DsHuntsStates1.Tables["Hunts"].Clear();
+			daHunts.Fill(DsHuntsStates1);
 			ddlHunts.Items.RemoveAt(ddlHunts.SelectedIndex);
 			ddlStates_SelectedIndexChanged(sender, e);			
 		}
@@ -1029,7 +1031,7 @@ namespace TurkeyHunts
 			ExecuteDBCommand(strSQL, new OleDbParameter[0]);
 		}
 
-		private void ExecuteDBCommand(string strSQL, OleDbParameter[] parameters) 
+		private bool ExecuteDBCommand(string strSQL, OleDbParameter[] parameters) 
 		{
 					
 			OleDbCommand cmdGeneric = default(OleDbCommand);
@@ -1053,7 +1055,8 @@ namespace TurkeyHunts
 			} 
 			catch(Exception ex) 
 			{
-				lblErrorMessage.Text = ex.Message + ex.ToString();
+				lblErrorMessage.Text = ex.Message;
+				return false;
 			}
 			finally 
 			{
@@ -1062,6 +1065,7 @@ namespace TurkeyHunts
 					cmdGeneric.Connection.Close();
 				}
 			}
+			return true;
 		}
 
 		private void lbtnEdit_Click(object sender, System.EventArgs e)
@@ -1101,7 +1105,7 @@ namespace TurkeyHunts
 					new OleDbParameter("State", txtState.Text),
 					new OleDbParameter("Host", txtHost.Text),
 					new OleDbParameter("TurkeyType", txtTurkey.Text)};
-				ddlStates.SelectedItem.Text = txtState.Text;
+				ddlStates.SelectedIndex = ddlStates.Items.IndexOf(ddlStates.Items.FindByText(txtState.Text));
 			}
 			else
 			{
@@ -1114,7 +1118,8 @@ namespace TurkeyHunts
 			}
 
 			//execute the command
-			ExecuteDBCommand(sqlHunts, prmHunts);
+			if (!ExecuteDBCommand(sqlHunts, prmHunts))
+				return;
 
 			//reselect update from database
 			daStates.Fill(DsHuntsStates1);

@@ -67,6 +67,14 @@ namespace TurkeyHunts.Tests
 			Assert.False(page.ReadOnly("txtHuntDate") || page.ReadOnly("txtState"));
 			Assert.Equal("", page.Value("txtHost"));
 
+			// A save that the database refuses shows its message and keeps the add open, lists as they were.
+			page.PostBack("lbtnSave", "txtHuntDate", "abc", "txtState", "WI", "txtHost", "Amy Lund", "txtTurkey", "Eastern");
+			Assert.Contains("abc", page.Text("lblErrorMessage"));
+			Assert.DoesNotContain("Exception", page.Text("lblErrorMessage"));
+			Assert.Equal("Cancel", page.Text("lbtnAdd"));
+			Assert.Equal("Amy Lund", page.Value("txtHost"));
+			Assert.Equal(new[] { "AL", "GA", "MO", "PA", "TX", "WI" }, page.Options("ddlStates"));
+
 			page.PostBack("lbtnSave", "txtHuntDate", "11/27/2003", "txtState", "WI", "txtHost", "Amy Lund", "txtTurkey", "Eastern");
 			Assert.Equal(new[] { "WI", "Amy Lund", "Eastern" }, HuntRow(new DateTime(2003, 11, 27)));
 			AssertShowsLocked(page, "WI", "11/27/2003 00:00:00", "Amy Lund", "Eastern");
@@ -99,14 +107,14 @@ namespace TurkeyHunts.Tests
 		}
 
 		[Fact]
-		public void DeleteRemovesHuntAndItsStateFromLists()
+		public void DeleteRemovesHuntAndKeepsItsState()
 		{
 			Browser page = new Browser().Open().PostBack("ddlStates", "ddlStates", "TX").PostBack("lbtnDelete");
 			Assert.Null(HuntRow(new DateTime(2003, 4, 19)));
-			Assert.DoesNotContain("TX", page.Options("ddlStates"));
 			Assert.DoesNotContain("04/19/2003 00:00:00", page.Options("ddlHunts"));
-			Assert.Equal("AL", page.Selected("ddlStates"));
-			Assert.Equal("Ben Carter", page.Value("txtHost"));
+			Assert.Equal("TX", page.Selected("ddlStates"));
+			Assert.Equal("You have no hunts for TX.", page.Text("lblErrorMessage"));
+			Assert.Equal("", page.Value("txtHost"));
 		}
 	}
 }

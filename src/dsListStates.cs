@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Globalization;
 using System.Runtime.CompilerServices;
-using Microsoft.VisualBasic.CompilerServices;
 
 
 namespace TurkeyHunts {
@@ -39,7 +38,7 @@ namespace TurkeyHunts {
 		/// from it and the data is merged in. Otherwise the default schema is built.
 		/// </summary>
 		protected dsListStates(SerializationInfo info, StreamingContext context) {
-			string strSchema = StringType.FromObject(info.GetValue("XmlSchema", typeof(string)));
+			string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
 			if ((strSchema != null)) {
 				DataSet ds = new DataSet();
 				ds.ReadXmlSchema(new XmlTextReader(new System.IO.StringReader(strSchema)));
@@ -190,10 +189,10 @@ namespace TurkeyHunts {
 				if ((table.CaseSensitive != table.DataSet.CaseSensitive)) {
 					CaseSensitive = table.CaseSensitive;
 				}
-				if ((StringType.StrCmp(table.Locale.ToString(), table.DataSet.Locale.ToString(), false) != 0)) {
+				if ((table.Locale.ToString() != table.DataSet.Locale.ToString())) {
 					Locale = table.Locale;
 				}
-				if ((StringType.StrCmp(table.Namespace, table.DataSet.Namespace, false) != 0)) {
+				if ((table.Namespace != table.DataSet.Namespace)) {
 					Namespace = table.Namespace;
 				}
 				Prefix = table.Prefix;
@@ -355,7 +354,7 @@ namespace TurkeyHunts {
 						// A DBNull value fails the conversion with InvalidCastException, which is
 						// rethrown as StrongTypingException. Check IsLicenseFeeNull before
 						// reading.
-						return DecimalType.FromObject(this[tableStates.LicenseFeeColumn]);
+						return (decimal)this[tableStates.LicenseFeeColumn];
 					} catch (System.InvalidCastException e) {
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
@@ -371,7 +370,7 @@ namespace TurkeyHunts {
 					try {
 						// As with LicenseFee, a null SeasonStart throws. Check IsSeasonStartNull
 						// first.
-						return DateType.FromObject(this[tableStates.SeasonStartColumn]);
+						return (DateTime)this[tableStates.SeasonStartColumn];
 					} catch (System.InvalidCastException e) {
 						throw new StrongTypingException("Cannot get value because it is DBNull.", e);
 					}
@@ -383,7 +382,7 @@ namespace TurkeyHunts {
 			}
 
 			public string State {
-				get { return StringType.FromObject(this[tableStates.StateColumn]); }
+				get { return (string)this[tableStates.StateColumn]; }
 				set { this[tableStates.StateColumn] = value; }
 			}
 

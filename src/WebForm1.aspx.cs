@@ -1034,7 +1034,7 @@ namespace TurkeyHunts
 		private bool ExecuteDBCommand(string strSQL, OleDbParameter[] parameters) 
 		{
 					
-			OleDbCommand cmdGeneric = default(OleDbCommand);
+			OleDbCommand cmdGeneric = null;
 			int intRowsAffected;
 
 			try 
